@@ -149,7 +149,13 @@ namespace CeFComTestApplication
 				}
 				else if (radioButtonEthernet.Checked)
 				{
-					commandResult = comunicationElement.CEFOpenEth(textBoxEthernetIP.Text, Convert.ToInt32(textBoxEthernetPort.Text));
+					int port;
+					if (! int.TryParse(textBoxEthernetPort.Text, out port))
+					{
+						MessageBox.Show("Invalid Port");
+						return;
+					}
+					commandResult = comunicationElement.CEFOpenEth(textBoxEthernetIP.Text, port);
 				}
 				if (radioButtonUSB.Checked)
 				{

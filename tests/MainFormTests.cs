@@ -126,6 +126,21 @@ namespace CeFComTestApplication.Tests
 			timer.Start();
 		}
 
+		/// <summary>
+		/// Presses Send and returns the text of the message box that it shows.
+		/// </summary>
+		private string MessageShownBySend()
+		{
+			string shown = null;
+			WhenModalOpens(modal =>
+			{
+				shown = (string)modal.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modal);
+				modal.Close();
+			});
+			Find<Button>("buttonSend").PerformClick();
+			return shown;
+		}
+
 		[Fact]
 		public void StartListsSettingsPortsAndPrinters()
 		{
@@ -162,15 +177,8 @@ namespace CeFComTestApplication.Tests
 		{
 			foreach (string command in new[] { "", "110" })
 			{
-				string shown = null;
-				WhenModalOpens(modal =>
-				{
-					shown = (string)modal.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modal);
-					modal.Close();
-				});
 				Find<TextBox>("textBoxCommandIN").Text = command;
-				Find<Button>("buttonSend").PerformClick();
-				Assert.Equal("Invalid Command", shown);
+				Assert.Equal("Invalid Command", MessageShownBySend());
 			}
 			Assert.Equal("", Results());
 		}
@@ -209,6 +217,11 @@ namespace CeFComTestApplication.Tests
 		[Fact]
 		public void SendOverEthernetShowsEachStepAndTheAnswer()
 		{
+			Find<RadioButton>("radioButtonEthernet").Checked = true;
+			Find<TextBox>("textBoxEthernetIP").Text = "127.0.0.1";
+			Find<TextBox>("textBoxEthernetPort").Text = "";
+			Find<TextBox>("textBoxCommandIN").Text = "1109";
+			Assert.Equal("Invalid Port", MessageShownBySend());
 			SendOverEthernet("1109", frame => frame);
 			Assert.Equal(Steps("OPEN:\tSUCCESS", "WRITE:\tSUCCESS", "READ:\tSUCCESS", "CLOSE:\tSUCCESS"), Results());
 			Assert.Equal("1109", Find<TextBox>("textBoxCommandOUT").Text);
