@@ -163,9 +163,9 @@ namespace CeFComTestApplication
 				}
 				
 				LogCmdResult("OPEN", commandResult);
-				// Zero means the link opened, and write, read and close run only then. Close runs
+				// SUCCESS means the link opened, and write, read and close run only then. Close runs
 				// whatever write and read returned.
-				if (commandResult == 0)
+				if (commandResult == (int)ErrorListEnum.SUCCESS)
 				{
 					LogCmdResult("WRITE", comunicationElement.CEFWrite(textBoxCommandIN.Text));
 					LogCmdResult("READ", comunicationElement.CEFRead(commandTypeIN, out commandOUT));
