@@ -204,8 +204,7 @@ namespace CeFComTestApplication
 		private void serialPortSettingsToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			SerialSettingsForm serialSettingsForm = new SerialSettingsForm(rs232Params);
-			DialogResult dialogResult = serialSettingsForm.ShowDialog();
-			if (dialogResult == DialogResult.OK)
+			if (serialSettingsForm.ShowDialog() == DialogResult.OK)
 			{
 				// The settings are replaced only on OK, so cancelling keeps the previous values.
 				rs232Params = serialSettingsForm.Params;
