@@ -1,7 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
-using System.IO.Ports;
 using Custom.CeFCom;
 using Custom.CeFCom.Enums;
 

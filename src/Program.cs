@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.IO.Ports;
-using System.Runtime.CompilerServices;
-using System.CodeDom.Compiler;
 
 namespace CeFComTestApplication
 {

@@ -1,7 +1,3 @@
-using System.Windows.Forms;
-using System.Runtime.CompilerServices;
-using System.CodeDom.Compiler;
-
 namespace CeFComTestApplication.Properties
 {
 	[global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
